@@ -17,6 +17,6 @@ Hit(new(Team.Blue), "blue");
 Hit(null, "nobody");
 Explosion blast = new(Team.Red, [red, blue]);
 blast.Explode();
-Console.WriteLine($"Red blast: red {red.health}, blue {blue.health}, ignoreTeamMates {blast.ignoreTeamMates}");
+Console.WriteLine($"Blast: red {red.health}, blue {blue.health}, ignoreTeamMates {blast.ignoreTeamMates}");
 UnityEngine.MonoBehaviour.Destroy(mod);
 Hit(new(Team.Red), "red, unloaded");

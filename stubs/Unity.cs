@@ -7,5 +7,5 @@ public struct Vector3;
 
 public class MonoBehaviour
 {
-    public static void Destroy(MonoBehaviour obj) => obj.GetType().GetMethod("OnDestroy", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(obj, null);
+    public static void Destroy(MonoBehaviour obj) => obj.GetType().GetMethod("OnDestroy", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(obj, []);
 }

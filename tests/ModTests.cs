@@ -17,10 +17,11 @@ public class ModTests : System.IDisposable
 
     public void Dispose() => MonoBehaviour.Destroy(_mod);
 
-    private static float RedHitBy(Unit damager)
+    private static float Fight(Unit damager)
     {
         HealthHandler red = new(Team.Red);
         red.TakeDamage(10, default, damager, default);
+        new Explosion(Team.Red, [red]).Explode();
         return red.health;
     }
 
@@ -28,7 +29,7 @@ public class ModTests : System.IDisposable
     public void Load() => Assert.Equal(0, TGAddons.Settings[^1].currentValue);
 
     [Fact]
-    public void DirectHits() => Assert.Equal((100, 90, 90), (RedHitBy(new(Team.Red)), RedHitBy(new(Team.Blue)), RedHitBy(null)));
+    public void DirectHits() => Assert.Equal((100, 90, 90), (Fight(new(Team.Red)), Fight(new(Team.Blue)), Fight(null)));
 
     [Fact]
     public void Explosions()
@@ -43,13 +44,13 @@ public class ModTests : System.IDisposable
     public void Setting()
     {
         TGAddons.Settings[^1].OnValueChanged(1);
-        Assert.Equal(90, RedHitBy(new(Team.Red)));
+        Assert.Equal(40, Fight(new(Team.Red)));
     }
 
     [Fact]
     public void Unload()
     {
         MonoBehaviour.Destroy(_mod);
-        Assert.Equal(90, RedHitBy(new(Team.Red)));
+        Assert.Equal(40, Fight(new(Team.Red)));
     }
 }
