@@ -1,4 +1,5 @@
 using BepInEx;
+using BepInEx.Configuration;
 using HarmonyLib;
 using TGCore;
 using UnityEngine;
@@ -9,7 +10,7 @@ namespace FriendlyFireToggle;
 [BepInDependency("teamgrad.core")]
 public sealed class FriendlyFireToggleMod : TGMod
 {
-    internal static BepInEx.Configuration.ConfigEntry<bool> ProtectionEnabled;
+    internal static ConfigEntry<bool> ProtectionEnabled;
 
     private Harmony _harmony;
 
